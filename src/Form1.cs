@@ -52,7 +52,7 @@ namespace SetURLExecEx
             // 行は上から順に、パネルの幅で並べる
             var row = new UReplaceTextBox { BaseText = baseText, ReplaceText = replaceText };
             row.Location = new Point(0, panelRows.AutoScrollPosition.Y + panelRows.Controls.Count * row.Height);
-            row.Width = panelRows.ClientSize.Width;
+            row.Width = panelRows.DisplayRectangle.Width;
             panelRows.Controls.Add(row);
         }
 
