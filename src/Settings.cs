@@ -122,13 +122,14 @@ namespace SetURLExecEx
         {
             // Reads the same XML file as LoadFromXmlFile, but throws when the file does not exist.
             string filePath = GetSettingPath();
-            FileStream fs = new FileStream(filePath, FileMode.Open,FileAccess.Read);
-            XmlSerializer serializer = new XmlSerializer(typeof(Settings));
+            using (FileStream fs = new FileStream(filePath, FileMode.Open,FileAccess.Read))
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(Settings));
 
-            // デシリアライズしてフィールドに格納
-            var obj = serializer.Deserialize(fs);
-            fs.Close();
-            Instance = (Settings)obj;
+                // デシリアライズしてフィールドに格納
+                var obj = serializer.Deserialize(fs);
+                Instance = (Settings)obj;
+            }
         }
 
         // 設定値を保存する
@@ -148,12 +149,15 @@ namespace SetURLExecEx
             XmlSerializer serializer = new XmlSerializer(typeof(Settings));
             RegistryKey key = GetSettingRegistry();
             // The XML bytes are kept in the key's unnamed default value. If nothing was ever
-            // saved, GetValue returns null and the MemoryStream constructor throws.
+            // saved, GetValue returns null and Instance is left unchanged.
             byte[] vb = (byte[])key.GetValue("");
+            key.Close();
+            // 保存されていないときは初期化しない
+            if (vb == null)
+                return;
             MemoryStream ms = new MemoryStream(vb, false);
             Instance = (Settings)serializer.Deserialize(ms);
             ms.Close();
-            key.Close();
         }
 
         // レジストリに設定値を保存する
