@@ -50,7 +50,7 @@ namespace SetURLExecEx
 
                     // Only this exact, case-sensitive name gets replacement pairs seeded from
                     // SetURLExec.txt; other files start empty.
-                    if (dat == "URLExec.dat")
+                    if (dat == Settings.defaultDatName)
                     {
                         l.Add(GetSetURLExecTxt());
                     }
@@ -66,12 +66,12 @@ namespace SetURLExecEx
 
         private static ExecConfig GetSetURLExecTxt()
         {
-            var c = new ExecConfig("URLExec.dat");
+            var c = new ExecConfig(Settings.defaultDatName);
 
-            if (System.IO.File.Exists("SetURLExec.txt"))
+            if (System.IO.File.Exists(Settings.defaultTxtName))
             {
                 var l = new List<ReplaceTextPair>();
-                using (System.IO.StreamReader sr = new System.IO.StreamReader("SetURLExec.txt", System.Text.Encoding.GetEncoding("shift-jis")))
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(Settings.defaultTxtName, System.Text.Encoding.GetEncoding("shift-jis")))
                 {
                     string s;
                     while ((s = sr.ReadLine()) != null)
