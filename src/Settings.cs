@@ -18,7 +18,7 @@ namespace SetURLExecEx
     public class Settings{
         const string fileName = "SetURLExecEx.settings";
 
-        public const string ImageVeiwURLReplaceName = "ImageViewURLReplace.dat";
+        public const string ImageViewURLReplaceName = "ImageViewURLReplace.dat";
         public const string ReplaceStrName = "ReplaceStr.txt";
         public const string defaultTxtName = "SetURLExec.txt";
         public const string defaultDatName = "URLExec.dat";
@@ -27,7 +27,7 @@ namespace SetURLExecEx
         {
             // The default file comes first, then the fixed extras, then the user's names. Distinct
             // drops repeats, since ExtraDatNames starts with the same two names as exURLExecName.
-            return new string[]{defaultDatName}.Concat(exURLExecName).Concat(new string[]{ImageVeiwURLReplaceName, ReplaceStrName }).Concat(ExtraDatNames).Distinct().ToArray();
+            return new string[]{defaultDatName}.Concat(exURLExecName).Concat(new string[]{ImageViewURLReplaceName, ReplaceStrName }).Concat(ExtraDatNames).Distinct().ToArray();
         }
         
         [NonSerialized]
