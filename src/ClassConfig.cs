@@ -101,12 +101,10 @@ namespace SetURLExecEx
             {
                 if (System.IO.File.Exists(Name))
                 {
-                    string urltxt;
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(Name, System.Text.Encoding.GetEncoding("shift-jis")))
                     {
-                        urltxt = sr.ReadToEnd();
+                        return sr.ReadToEnd();
                     }
-                    return urltxt;
                 }
                 // A missing data file yields an empty string, not an error.
                 return "";

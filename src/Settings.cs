@@ -88,9 +88,7 @@ namespace SetURLExecEx
                 using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(Settings));
-                    object deserializeObject = xmlSerializer.Deserialize(fs);
-
-                    Instance = (Settings)deserializeObject;
+                    Instance = (Settings)xmlSerializer.Deserialize(fs);
                 }
             }
             catch (Exception)
@@ -127,8 +125,7 @@ namespace SetURLExecEx
                 XmlSerializer serializer = new XmlSerializer(typeof(Settings));
 
                 // デシリアライズしてフィールドに格納
-                var obj = serializer.Deserialize(fs);
-                Instance = (Settings)obj;
+                Instance = (Settings)serializer.Deserialize(fs);
             }
         }
 
@@ -181,8 +178,7 @@ namespace SetURLExecEx
         {
             // CreateSubKey opens the key if it exists, otherwise creates it under the current
             // user.
-            RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" +Application.CompanyName + @"\" + Application.ProductName );
-            return key;
+            return Registry.CurrentUser.CreateSubKey(@"Software\" +Application.CompanyName + @"\" + Application.ProductName );
         }
     
     }
